@@ -149,9 +149,6 @@ public class MainMenuManager : MonoBehaviour {
 
 	void Update () 
 	{
-		// The slider fills on its own every frame, even before Play, so the loading bar may
-		// already be partly full when its panel opens.
-		LoadingSlider.value += Time.deltaTime;
 		if (Input.GetKeyDown (KeyCode.Escape)) 
 		{
 			// IsExit stops repeated Escape presses from reopening the panel and showing another ad

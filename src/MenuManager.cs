@@ -16,6 +16,9 @@ public class MenuManager : MonoBehaviour
 
     void Update()
     {
+        // Only the current panel is shown.
+        for (int i = 0; i < Panels.Length; i++)
+            Panels[i].SetActive(i == panelIndex);
     }
 
     /// <summary>
