@@ -47,8 +47,8 @@ namespace UnityEngine
             Build(SceneName);
             foreach (var script in Objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList())
                 Call(script, "Awake");
-            foreach (var script in Scripts<MonoBehaviour>().ToList())
-                StartOnce(script);
+            // The scene's first frame, as a player first sees it: Start, then Update.
+            Frame();
         }
 
         /// <summary>One frame: Start where due, Update, coroutines, then a requested scene load.</summary>
@@ -58,12 +58,10 @@ namespace UnityEngine
             pendingKey = KeyCode.None;
             Time.deltaTime = Step * Time.timeScale;
             Time.now += Time.deltaTime;
-            foreach (var script in Scripts<MonoBehaviour>().ToList())
-            {
-                if (!script.enabled) continue;
-                StartOnce(script);
+            foreach (var script in Scripts<MonoBehaviour>().Where(s => s.enabled).ToList())
+                if (started.Add(script)) Call(script, "Start");
+            foreach (var script in Scripts<MonoBehaviour>().Where(s => s.enabled).ToList())
                 Call(script, "Update");
-            }
             foreach (var routine in routines.ToList())
                 if (Time.now + 1e-6 >= routine.resumeAt) Resume(routine);
             keyDown = KeyCode.None;
@@ -81,11 +79,6 @@ namespace UnityEngine
             Time.timeScale = 1;
             Time.now = 0;
             pendingKey = keyDown = KeyCode.None;
-        }
-
-        static void StartOnce(MonoBehaviour script)
-        {
-            if (script.enabled && started.Add(script)) Call(script, "Start");
         }
 
         static void Call(MonoBehaviour script, string method)

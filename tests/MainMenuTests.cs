@@ -135,7 +135,7 @@ public class MainMenuTests
     [Fact]
     public void GunDisplay_TurnsRotationSpeedDegreesEveryFrame()
     {
-        Assert.Contains("guns: angle 30", From("MainMenu", "wait 0.05"));
-        Assert.Contains("guns: angle 40", Then("wait 0.017"));
+        Assert.Contains("guns: angle 10", From("MainMenu"));
+        Assert.Contains("guns: angle 40", Then("wait 0.05"));
     }
 }
