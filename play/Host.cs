@@ -24,10 +24,9 @@ public static class Host
         return 0;
     }
 
-    /// <summary>Starts afresh (nothing saved) at the named scene and returns the screen.</summary>
+    /// <summary>Starts at the named scene and returns the screen.</summary>
     public static string Start(string scene)
     {
-        Engine.Reset();
         Engine.Scenes = Scenes.BuildOrder;
         Engine.Build = Scenes.Build;
         Engine.Load(Array.IndexOf(Scenes.BuildOrder, scene));

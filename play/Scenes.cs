@@ -44,17 +44,23 @@ public static class Scenes
         store.gameObject.AddComponent<AudioSource>();
         Wire(store, ("gunSwipe", 5), ("arr_GunPrice", 5), ("arr_gunPriceImages", 5));
         for (int i = 0; i < 5; i++)
+        {
             store.arr_GunPrice[i].text = (i * 500).ToString();
+            Under(store.gunSwipe[i], store.arr_GunPrice[i].gameObject, store.arr_gunPriceImages[i]);
+        }
         store.arr_power = new[] { 0.3f, 0.45f, 0.6f, 0.75f, 0.9f };
         store.arr_magzine_size = new[] { 0.4f, 0.5f, 0.3f, 0.7f, 0.8f };
         store.arr_fire_rate = new[] { 0.5f, 0.6f, 0.2f, 0.8f, 0.9f };
         store.arr_stability = new[] { 0.6f, 0.5f, 0.7f, 0.6f, 0.8f };
+        Under(store.ConfirmBuy, store.confirmationText.gameObject);
         Hide(store.NECMessage, store.ConfirmBuy, store.RewardAdded);
     }
 
     static void SceneSelection()
     {
         var select = Wire(Script<SceneManager>(), ("SceneArray", 4), ("SceneLockArray", 4), ("SceneUnLockArray", 4));
+        for (int i = 0; i < 4; i++)
+            Under(select.SceneArray[i], select.SceneLockArray[i], select.SceneUnLockArray[i]);
         Hide(select.SceneArray.Concat(select.SceneLockArray).Concat(select.SceneUnLockArray).Append(select.LoadingPanel).ToArray());
         select.Level_Slider1.maxValue = select.Level_Slider_LevelsBtn.maxValue = 15;
         select.PlayButton.AddComponent<Button>();
@@ -74,9 +80,22 @@ public static class Scenes
             game.ObjectivePanel, game.NewImage, game.CashImage, game.WaveImage, game.TargetCounterImageMode1,
             game.TargetCounterImageMode2, game.TimerImage, game.ScoreImage, game.Arr_Enemies_Mode3);
         Hide(game.Arr_Enemies.Concat(game.SpawnerObject).ToArray());
+        Under(game.ObjectivePanel, game.StngObjectiveText.gameObject);
+        Under(game.TimerImage, game.TimerText.gameObject);
+        Under(game.WaveImage, game.WaveText.gameObject);
+        Under(game.ScoreImage, game.ScoreTextGamePlay.gameObject);
+        Under(game.TargetCounterImageMode1, game.targetCounterText1.gameObject, game.totalEnimies.gameObject);
+        Under(game.TargetCounterImageMode2, game.targetCounterText2.gameObject);
+        Under(game.CashImage, game.totalCashText.gameObject, game.bonusCashText.gameObject);
+        Under(game.GameOverPanelMode2, game.HighScoreText.gameObject, game.YourScoreText.gameObject, game.NewImage);
     }
 
     static T Script<T>() where T : MonoBehaviour => new GameObject(typeof(T).Name).AddComponent<T>();
+
+    static void Under(GameObject parent, params GameObject[] children)
+    {
+        foreach (var child in children) child.transform.parent = parent.transform;
+    }
 
     static void Hide(params GameObject[] objects)
     {

@@ -78,19 +78,14 @@ public class SceneManager : MonoBehaviour
         }
         Loading = true;
 
-        // These four keys are written on every Start, so only area 0 is unlocked here and areas 1
-        // to 3 are shown as locked whatever value was stored before.
+        // Area 0 is always unlocked; areas 1 to 3 keep the unlock that play has stored.
         PlayerPrefs.SetInt("SceneLock_0", 1);
-        PlayerPrefs.SetInt("SceneLock_1", 0);
-        PlayerPrefs.SetInt("SceneLock_2", 0);
-        PlayerPrefs.SetInt("SceneLock_3", 0);
 
         // GetInt returns 0 when the key is missing, so a first run opens on area 0.
         CurrentScene = PlayerPrefs.GetInt("SceneNumber");
         SceneArray[CurrentScene].SetActive(true);
         ModeNameText.text = "Mission Mode";
-        // This is replaced on the next frame by Update, which shows the stored level without the +
-        // 1.
+        // Update keeps writing the same stored level + 1 on every frame.
         LevelNumberText.text = (CurrentLevel + 1).ToString();
 
         ObjectivesTextMode1();
@@ -202,9 +197,8 @@ public class SceneManager : MonoBehaviour
             CurrentLevel = PlayerPrefs.GetInt("Levels" + CurrentScene);
         }
 
-        // The raw stored level is shown here, so level 0 reads "0", while Start briefly shows
-        // CurrentLevel + 1.
-        LevelNumberText.text = (CurrentLevel).ToString();
+        // The stored level is shown counting from 1, as in Start, so level 0 reads "1".
+        LevelNumberText.text = (CurrentLevel + 1).ToString();
     }
 
     /// <summary>

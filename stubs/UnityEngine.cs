@@ -32,7 +32,7 @@ namespace UnityEngine
 
         public static void Report(string what) { Events.Add(what); }
 
-        public static IEnumerable<GameObject> ActiveObjects => Objects.Where(o => o.activeSelf).ToList();
+        public static IEnumerable<GameObject> ActiveObjects => Objects.Where(o => o.activeInHierarchy).ToList();
 
         public static IEnumerable<T> Scripts<T>() => ActiveObjects.SelectMany(o => o.components).OfType<T>();
 
@@ -123,6 +123,8 @@ namespace UnityEngine
 
         public void SetActive(bool value) { activeSelf = value; }
 
+        public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
@@ -172,6 +174,7 @@ namespace UnityEngine
 
     public class Transform : Component
     {
+        public Transform parent;
         public Vector3 position;
         public Vector3 eulerAngles;
 

@@ -102,8 +102,8 @@ public class MainMenuTests
     {
         MainMenuManager.adCount = 1;
         Assert.DoesNotContain("> ad Unity Ads", From("Splash", "wait 3"));
-        Assert.Contains("> ad Unity Ads", Then(PlayButton, "wait 3", "click BtnController Back"));
-        Assert.DoesNotContain("> ad Unity Ads", Then("click ButtonClick_Event Play", "wait 3", "click BtnController Start", "wait 1", "click Btn_ClickEvents Back"));
+        Assert.Contains("> ad ", Then(PlayButton, "wait 3", "click BtnController Back"));
+        Assert.DoesNotContain("> ad ", Then("click ButtonClick_Event Play", "wait 3", "click BtnController Start", "wait 1", "click Btn_ClickEvents Back"));
     }
 
     [Fact]

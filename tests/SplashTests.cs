@@ -8,8 +8,9 @@ public class SplashTests
     [Fact]
     public void Splash_ResetsTheAdFlagAndLoadsTheMainMenuAfterTwoAndAHalfSeconds()
     {
+        Engine.Reset();
         PlayerPrefs.SetInt("IsSplashAds", 1);
-        Host.Start("Splash");
+        Play.At("Splash");
         Assert.Equal(0, PlayerPrefs.GetInt("IsSplashAds"));
         Assert.DoesNotContain("> ad", Host.Do("wait 1.4"));
         Assert.Contains("> ad StartApp splash", Host.Do("wait 0.2"));
