@@ -229,10 +229,10 @@ public class GameManager : MonoBehaviour {
 			CurrentLevel = PlayerPrefs.GetInt ("Levels" + CurrentScene) + 1;
 			PlayerPrefs.SetInt ("Levels"+CurrentScene, CurrentLevel);
 
-			// The next scene unlocks when the stored level count reaches exactly 8, which happens
-			// on completing the level with index 7. For example, scene 0 going from 7 to 8 sets
-			// "SceneLock_1" to 1.
-			if (PlayerPrefs.GetInt ("Levels" + CurrentScene) == 8) {
+			// The next scene unlocks when the stored level count reaches exactly 11, which happens
+			// on completing the 11th mission, the level with index 10. For example, scene 0 going
+			// from 10 to 11 sets "SceneLock_1" to 1.
+			if (PlayerPrefs.GetInt ("Levels" + CurrentScene) == 11) {
 				int sceneModifer;
 				sceneModifer = PlayerPrefs.GetInt ("SceneNumber") + 1;
 				PlayerPrefs.SetInt ("SceneLock_"+sceneModifer, 1);
