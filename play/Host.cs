@@ -40,22 +40,22 @@ public static class Host
         string arg = words.Length > 1 ? words[1].Trim() : null;
         switch (words.FirstOrDefault())
         {
-            case "click":
+            case "click" when arg != null:
                 var parts = arg.Split(' ', 2);
                 Click(parts[0], parts.Length > 1 ? parts[1] : null);
                 Engine.Frame();
                 break;
-            case "toggle":
-                var toggle = GameObject.Find(arg == "music" ? "MusicTgl" : "SoundTgl").GetComponent<Toggle>();
+            case "toggle" when GameObject.Find(arg == "music" ? "MusicTgl" : "SoundTgl") is GameObject shown:
+                var toggle = shown.GetComponent<Toggle>();
                 toggle.isOn = !toggle.isOn;
                 Click(arg == "music" ? "ToggleMusic" : "ToggleSound", null);
                 Engine.Frame();
                 break;
-            case "key":
+            case "key" when arg != null:
                 Engine.PressKey(Enum.Parse<KeyCode>(arg));
                 Engine.Frame();
                 break;
-            case "wait":
+            case "wait" when arg != null:
                 for (int frames = (int)Math.Round(float.Parse(arg) / Engine.Step); frames > 0; frames--)
                     Engine.Frame();
                 break;
@@ -72,7 +72,7 @@ public static class Host
                     Engine.Frame();
                 }
                 break;
-            case "hit":
+            case "hit" when arg != null:
                 GameObject.Find("FPS Player").GetComponent<FPSPlayer>().hitPoints -= float.Parse(arg);
                 Engine.Frame();
                 break;
