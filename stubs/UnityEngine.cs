@@ -26,9 +26,10 @@ namespace UnityEngine
         static readonly List<Routine> routines = new List<Routine>();
         static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
         internal static int pendingLevel = -1;
+        static int frameCount;
         internal static KeyCode pendingKey, keyDown;
 
-        class Routine { public IEnumerator body; public double resumeAt; }
+        class Routine { public IEnumerator body; public double resumeAt; public int yieldedIn; }
 
         public static void Report(string what) { Events.Add(what); }
 
@@ -54,6 +55,7 @@ namespace UnityEngine
         /// <summary>One frame: Start where due, Update, coroutines, then a requested scene load.</summary>
         public static void Frame()
         {
+            frameCount++;
             keyDown = pendingKey;
             pendingKey = KeyCode.None;
             Time.deltaTime = Step * Time.timeScale;
@@ -63,7 +65,7 @@ namespace UnityEngine
             foreach (var script in Scripts<MonoBehaviour>().Where(s => s.enabled).ToList())
                 Call(script, "Update");
             foreach (var routine in routines.ToList())
-                if (Time.now + 1e-6 >= routine.resumeAt) Resume(routine);
+                if (routine.yieldedIn < frameCount && Time.now + 1e-6 >= routine.resumeAt) Resume(routine);
             keyDown = KeyCode.None;
             if (pendingLevel >= 0) Load(pendingLevel);
         }
@@ -104,6 +106,7 @@ namespace UnityEngine
             }
             var wait = routine.body.Current as WaitForSeconds;
             routine.resumeAt = Time.now + (wait != null ? wait.seconds : 0);
+            routine.yieldedIn = frameCount;
         }
     }
 
