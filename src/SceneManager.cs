@@ -85,7 +85,7 @@ public class SceneManager : MonoBehaviour
         CurrentScene = PlayerPrefs.GetInt("SceneNumber");
         SceneArray[CurrentScene].SetActive(true);
         ModeNameText.text = "Mission Mode";
-        // Update keeps writing the same stored level + 1 on every frame.
+        // From the first frame on, Update writes the stored level + 1 here.
         LevelNumberText.text = (CurrentLevel + 1).ToString();
 
         ObjectivesTextMode1();
