@@ -168,8 +168,8 @@ public class GameManager : MonoBehaviour {
 			GameOverMode2 ();
 		}else if (PlayerPrefs.GetInt ("SMode_" + CurrentScene) == 1)//City summon Mode1
 		{
-			// The win check runs before the loss check. If both become true in the same frame,
-			// both set their flags and start their coroutines.
+			// The win check runs before the loss check. Whichever sets its flag first keeps the
+			// other from firing, in the same frame or later.
 			LevelComplete ();
 			GameOverMode1 ();
 		}
@@ -210,13 +210,13 @@ public class GameManager : MonoBehaviour {
 
 	/// <summary>
 	/// Mode 1 win check, called every frame. It pays out and saves progress exactly once per
-	/// session.
+	/// session, and not once the mission has failed.
 	/// </summary>
 	public void LevelComplete()
 	{
 		// The target is the exact kill count set by Mode1LevelSetting for the current level. It is
 		// also the number of enemies that level activates.
-		if (targetCounter == killEnemy && !islevelComplete) {
+		if (targetCounter == killEnemy && !islevelComplete && !isGameOver) {
 			if (islevelComplete == true)
 				return;
 			// Set before any saving, so that later frames skip the reward, the level increment and
@@ -225,8 +225,8 @@ public class GameManager : MonoBehaviour {
 
 			// Progress is saved at once, and the next load of this scene reads the new value to
 			// pick its settings. For example, finishing level 3 stores 4. Only values 0 to 14 have
-			// settings in Mode1LevelSetting.
-			CurrentLevel = PlayerPrefs.GetInt ("Levels" + CurrentScene) + 1;
+			// settings in Mode1LevelSetting, so finishing the last level, 14, keeps it stored.
+			CurrentLevel = Mathf.Min (PlayerPrefs.GetInt ("Levels" + CurrentScene) + 1, 14);
 			PlayerPrefs.SetInt ("Levels"+CurrentScene, CurrentLevel);
 
 			// The next scene unlocks when the stored level count reaches exactly 11, which happens
@@ -252,7 +252,7 @@ public class GameManager : MonoBehaviour {
 	/// </summary>
 	public void LevelCompleteMode3()
 	{
-		if (!islevelComplete && targetCounter == 20 && !islevelComplete) {
+		if (!islevelComplete && targetCounter == 20 && !isGameOver) {
 			if (islevelComplete == true)
 				return;
 			islevelComplete = true;
@@ -273,14 +273,14 @@ public class GameManager : MonoBehaviour {
 
 	/// <summary>
 	/// Mode 1 fails when hit points drop to 1 or below, or when the countdown runs out. Either
-	/// condition starts the failure sequence once.
+	/// condition starts the failure sequence once, unless the level is already won.
 	/// </summary>
 	public void GameOverMode1()
 	{
 		// The threshold is 1, not 0, so a player at exactly 1 hit point already counts as dead.
 		if (PlayerHealth.hitPoints <= 1 || GameTime <= 0) 
 		{
-			if (!isGameOver) 
+			if (!isGameOver && !islevelComplete) 
 			{
 				if (isGameOver == true)
 					return;				
@@ -319,7 +319,7 @@ public class GameManager : MonoBehaviour {
 	/// </summary>
 	public void GameOverMode3()
 	{
-		if (PlayerHealth.hitPoints <= 1 && !isGameOver) 
+		if (PlayerHealth.hitPoints <= 1 && !isGameOver && !islevelComplete) 
 		{
 			if (isGameOver == true)
 				return;			

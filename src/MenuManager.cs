@@ -48,12 +48,12 @@ public class MenuManager : MonoBehaviour
             // Only this return to the main menu hides the weapon display.
             guns.SetActive(false);
         }
-        if (name == "Next_Scene")
+        if (name == "Next_Scene" && SceneIndex < SceneImage.Length - 1)
         {
             SceneIndex++;
 
         }
-        if (name == "Previous_Scene")
+        if (name == "Previous_Scene" && SceneIndex > 0)
         {
             SceneIndex--;
         }

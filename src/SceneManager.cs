@@ -129,16 +129,16 @@ public class SceneManager : MonoBehaviour
 
         // This block repeats the "Mode1" branch of Btn_ClickEvents, so opening the menu always
         // starts in Mission Mode with SMode_ set to 1. It runs after the lock check, so LevelsBtn
-        // ends up active and Play interactable even when the current area is locked.
+        // and Play follow the lock state of the current area.
         CurrentScene = PlayerPrefs.GetInt("SceneNumber");
         PlayerPrefs.SetInt("SMode_" + CurrentScene, 1);
-        LevelsBtn.SetActive(true);
+        LevelsBtn.SetActive(PlayerPrefs.GetInt("SceneLock_" + CurrentScene) == 1);
         ClearAreaBtn.SetActive(false);
         EndlessBtn.SetActive(false);
         LevelSlider1.SetActive(false);
         ObjectiveLevelText.SetActive(true);
         ModeNameText.text = "Mission Mode";
-        PlayButton.GetComponent<Button>().interactable = true;
+        PlayButton.GetComponent<Button>().interactable = PlayerPrefs.GetInt("SceneLock_" + CurrentScene) == 1;
         ObjectiveText.enabled = true;
         ObjectivesTextMode1();
 

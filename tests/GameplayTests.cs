@@ -56,6 +56,8 @@ public class GameplayTests
         Assert.StartsWith("== BaseCamp (time frozen)", screen);
         Assert.Contains("totalCashText: \"50\"", screen);
         Assert.True(Shown("LevelCompletePanel") && !Shown("Hud"));
+        Area("BaseCamp", 1, 14, Begin, "kill 20");
+        Assert.Equal(14, PlayerPrefs.GetInt("Levels0"));
     }
 
     [Fact]
@@ -80,6 +82,12 @@ public class GameplayTests
         Assert.False(Shown("GameOverPanelMode1"));
         Then("hit 1", "wait 3");
         Assert.True(Shown("GameOverPanelMode1") && !Shown("LevelCompletePanel"));
+        Area("Urban", 1, 0, Begin, "wait 30.5", "kill");
+        Assert.Equal(0, PlayerPrefs.GetInt("Levels3"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Cash"));
+        Area("Urban", 1, 0, Begin, "kill", "hit 99");
+        Assert.DoesNotContain("MissionFailedSound: playing", Then("wait 3"));
+        Assert.True(Shown("LevelCompletePanel") && !Shown("GameOverPanelMode1"));
     }
 
     [Fact]
@@ -123,8 +131,9 @@ public class GameplayTests
         Assert.Equal(1000, PlayerPrefs.GetInt("Cash"));
         Assert.Equal(1, PlayerPrefs.GetInt("SceneLock_2"));
         Assert.True(Shown("LevelCompletePanel"));
-        Area("Castle", 3, 0, Begin, "hit 99", "wait 3");
+        Area("Castle", 3, 0, Begin, "hit 99", "kill 20", "wait 3");
         Assert.True(Shown("GameOverPanelMode1") && !Shown("LevelCompletePanel"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Cash"));
     }
 
     [Fact]

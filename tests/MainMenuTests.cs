@@ -119,6 +119,11 @@ public class MainMenuTests
         Assert.True(Shown("Panels[1]") && !Shown("Panels[2]"));
         Then("click btn_Click_Function Back_WaeponToMenu");
         Assert.True(Shown("Panels[0]") && !Shown("Panels[1]") && !Shown("guns"));
+        From("MainMenu", "click btn_Click_Function Previous_Scene", "click btn_Click_Function SceneToLevel");
+        Assert.Equal(0, PlayerPrefs.GetInt("SceneNumber"));
+        Then("click btn_Click_Function Next_Scene", "click btn_Click_Function Next_Scene", "click btn_Click_Function Next_Scene",
+            "click btn_Click_Function Next_Scene", "click btn_Click_Function Next_Scene", "click btn_Click_Function SceneToLevel");
+        Assert.Equal(3, PlayerPrefs.GetInt("SceneNumber"));
     }
 
     [Fact]

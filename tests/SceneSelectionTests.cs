@@ -30,6 +30,8 @@ public class SceneSelectionTests
         Assert.Contains("LevelNumberText: \"10\"", screen);
         Assert.Contains("> ad ", screen);
         Assert.DoesNotContain("> ad ", Select(0, 0, "wait 0.6"));
+        Assert.Contains("PlayButton: button disabled", Select(1, 0));
+        Assert.True(Shown("SceneLockArray[1]") && !Shown("LevelsBtn"));
     }
 
     [Fact]
