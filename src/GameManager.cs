@@ -233,9 +233,7 @@ public class GameManager : MonoBehaviour {
 			// on completing the 11th mission, the level with index 10. For example, scene 0 going
 			// from 10 to 11 sets "SceneLock_1" to 1.
 			if (PlayerPrefs.GetInt ("Levels" + CurrentScene) == 11) {
-				int sceneModifer;
-				sceneModifer = PlayerPrefs.GetInt ("SceneNumber") + 1;
-				PlayerPrefs.SetInt ("SceneLock_"+sceneModifer, 1);
+				PlayerPrefs.SetInt ("SceneLock_" + (PlayerPrefs.GetInt ("SceneNumber") + 1), 1);
 			}
 
 			bonusCashText.text = "50";
@@ -262,11 +260,9 @@ public class GameManager : MonoBehaviour {
 			// StartCoroutine. The 1000 has to be added before this call so the total shown
 			// includes it.
 			StartCoroutine (DelayInMissionComplete ());
-			int 	sceneModifer;
-			sceneModifer = PlayerPrefs.GetInt ("SceneNumber") + 1;
 			// The unlock is written on every mode 3 win. Writing the same key again only stores 1
 			// once more.
-			PlayerPrefs.SetInt ("SceneLock_" + sceneModifer, 1);
+			PlayerPrefs.SetInt ("SceneLock_" + (PlayerPrefs.GetInt ("SceneNumber") + 1), 1);
 			Debug.Log (CurrentLevel + "");
 		}
 	}
